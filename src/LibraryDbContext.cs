@@ -54,7 +54,8 @@ namespace RALMETEC.Library.Data
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
             var conStr = "data source=.\\sqlexpress;initial catalog=Library;user id=sa;password=<password>;multipleactiveresultsets=True";
-            optionsBuilder.UseSqlServer(conStr);
+            if (!optionsBuilder.IsConfigured)
+                optionsBuilder.UseSqlServer(conStr);
         }
 
     }
